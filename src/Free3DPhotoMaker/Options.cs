@@ -180,9 +180,8 @@ namespace Free3DPhotoMaker
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BtnDefaultSettingsClick(object sender, EventArgs e)
         {
-            // The button named for default settings runs the base class's update check; it never
-            // resets any setting.
-            OnCheckUpdatesClick();
+            // Brings every setting, the language included, back to its default.
+            OnDefaultSettingsClick();
         }
     }
 }
