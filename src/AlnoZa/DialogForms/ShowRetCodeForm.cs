@@ -22,6 +22,7 @@ namespace AlnoZa.DialogForms
             Text = programName;
             StartPosition = FormStartPosition.CenterScreen;
             AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
             FlowLayoutPanel panel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true };
             panel.Controls.Add(new Label { Text = "An internal error stopped " + programName + ":", AutoSize = true });
             panel.Controls.Add(new Label { Text = message, AutoSize = true, MaximumSize = new Size(400, 0) });
