@@ -65,61 +65,61 @@ namespace Free3DPhotoMaker
             // 
             // _btnDefaultSettings
             // 
-            resources.ApplyResources(this._btnDefaultSettings, "_btnDefaultSettings_fgh7d5f8");
-            this._btnDefaultSettings.Name = "_btnDefaultSettings_fgh7d5f8";
+            resources.ApplyResources(this._btnDefaultSettings, "_btnDefaultSettings");
+            this._btnDefaultSettings.Name = "_btnDefaultSettings";
             this._btnDefaultSettings.UseVisualStyleBackColor = true;
             this._btnDefaultSettings.Click += new System.EventHandler(this.BtnDefaultSettingsClick);
             // 
             // _cbLanguages
             // 
             this._cbLanguages.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            resources.ApplyResources(this._cbLanguages, "_cbLanguages_fgh7d5f8");
+            resources.ApplyResources(this._cbLanguages, "_cbLanguages");
             this._cbLanguages.FormattingEnabled = true;
-            this._cbLanguages.Name = "_cbLanguages_fgh7d5f8";
+            this._cbLanguages.Name = "_cbLanguages";
             // 
             // _labelLanguage
             // 
-            resources.ApplyResources(this._labelLanguage, "_labelLanguage_fgh7d5f8");
-            this._labelLanguage.Name = "_labelLanguage_fgh7d5f8";
+            resources.ApplyResources(this._labelLanguage, "_labelLanguage");
+            this._labelLanguage.Name = "_labelLanguage";
             // 
             // _checkBoxMultiCore
             // 
-            resources.ApplyResources(this._checkBoxMultiCore, "_checkBoxMultiCore_fgh7d5f8");
-            this._checkBoxMultiCore.Name = "_checkBoxMultiCore_fgh7d5f8";
+            resources.ApplyResources(this._checkBoxMultiCore, "_checkBoxMultiCore");
+            this._checkBoxMultiCore.Name = "_checkBoxMultiCore";
             this._checkBoxMultiCore.UseVisualStyleBackColor = true;
             // 
             // _labelMultiCore
             // 
-            resources.ApplyResources(this._labelMultiCore, "_labelMultiCore_fgh7d5f8");
+            resources.ApplyResources(this._labelMultiCore, "_labelMultiCore");
             this._labelMultiCore.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this._labelMultiCore.Name = "_labelMultiCore_fgh7d5f8";
+            this._labelMultiCore.Name = "_labelMultiCore";
             // 
             // _btnApply
             // 
             this._btnApply.DialogResult = System.Windows.Forms.DialogResult.OK;
-            resources.ApplyResources(this._btnApply, "_btnApply_fgh7d5f8");
-            this._btnApply.Name = "_btnApply_fgh7d5f8";
+            resources.ApplyResources(this._btnApply, "_btnApply");
+            this._btnApply.Name = "_btnApply";
             this._btnApply.UseVisualStyleBackColor = true;
             // 
             // _labelAbout
             // 
-            resources.ApplyResources(this._labelAbout, "_labelAbout_fgh7d5f8");
+            resources.ApplyResources(this._labelAbout, "_labelAbout");
             this._labelAbout.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this._labelAbout.Name = "_labelAbout_fgh7d5f8";
+            this._labelAbout.Name = "_labelAbout";
             // 
             // _panelLanguage
             // 
             this._panelLanguage.Controls.Add(this._cbLanguages);
             this._panelLanguage.Controls.Add(this._labelLanguage);
-            resources.ApplyResources(this._panelLanguage, "_panelLanguage_fgh7d5f8");
-            this._panelLanguage.Name = "_panelLanguage_fgh7d5f8";
+            resources.ApplyResources(this._panelLanguage, "_panelLanguage");
+            this._panelLanguage.Name = "_panelLanguage";
             // 
             // _panelButtons
             // 
             this._panelButtons.Controls.Add(this._btnDefaultSettings);
             this._panelButtons.Controls.Add(this._btnApply);
-            resources.ApplyResources(this._panelButtons, "_panelButtons_fgh7d5f8");
-            this._panelButtons.Name = "_panelButtons_fgh7d5f8";
+            resources.ApplyResources(this._panelButtons, "_panelButtons");
+            this._panelButtons.Name = "_panelButtons";
             // 
             // Options
             // 

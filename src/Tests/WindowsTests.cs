@@ -35,7 +35,7 @@ namespace Free3DPhotoMaker.Tests
 
         private static T Find<T>(Form form, string name) where T : Control
         {
-            return (T)form.Controls.Find(name + "_fgh7d5f8", true)[0];
+            return (T)form.Controls.Find(name, true)[0];
         }
 
         private static CheckBox MultiCore(Options frmOptions)
